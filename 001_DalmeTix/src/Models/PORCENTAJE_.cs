@@ -1,0 +1,6 @@
+namespace DalmeTix.Models
+{
+    public class PORCENTAJE_
+    {
+    }
+}

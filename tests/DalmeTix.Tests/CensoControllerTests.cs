@@ -57,6 +57,17 @@ namespace DalmeTix.Tests
         }
 
         [Fact]
+        public void DownloadFileEntregaElCensoComoAdjunto()
+        {
+            var controlador = new CensoController();
+            var contexto = new ContextoFalso();
+            controlador.DownloadFile().ExecuteResult(contexto.Para(controlador));
+
+            Assert.Equal("attachment; filename=Censo 2010.xls", contexto.Respuesta.Cabeceras["content-disposition"]);
+            Assert.Contains("<td>Provincia Azua</td><td>214311</td>", contexto.Respuesta.Texto);
+        }
+
+        [Fact]
         public void FiltroDaVacioParaUnaProvinciaSinClave()
         {
             var controlador = new CensoController();

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Specialized;
 using System.IO;
 using System.Text;
@@ -14,7 +15,7 @@ namespace DalmeTix.Tests
     class ContextoFalso : HttpContextBase
     {
         public static readonly string RaizSitio = Path.GetFullPath(Path.Combine(
-            Path.GetDirectoryName(typeof(ContextoFalso).Assembly.Location), "..", "..", "..", "..", "..", "001_DalmeTix"));
+            AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "001_DalmeTix"));
 
         readonly PeticionFalsa peticion;
         readonly RespuestaFalsa respuesta = new RespuestaFalsa();

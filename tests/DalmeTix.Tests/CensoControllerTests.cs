@@ -26,7 +26,7 @@ namespace DalmeTix.Tests
             var controlador = new CensoController();
             var vista = Assert.IsType<ViewResult>(typeof(CensoController).GetMethod(accion).Invoke(controlador, new object[] { "Provincia Azua" }));
 
-            Assert.Equal("index", vista.ViewName.ToLowerInvariant());
+            Assert.Equal("Index", vista.ViewName);
             Assert.Equal(accion, vista.ViewData["Tipo"]);
             Assert.Equal("Provincia Azua", vista.ViewData["Ubicacion"]);
             var lista = Assert.IsType<SelectList>(vista.ViewData["Provincias"]);

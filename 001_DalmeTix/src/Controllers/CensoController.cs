@@ -676,8 +676,6 @@ namespace DalmeTix.Controllers
 
             ViewBag.Ubicacion = Name;
             encabezado(Name);
-            // The view is returned as "index" here and "Index" in the first two actions. Both
-            // resolve to the same view on the usual case-insensitive lookup.
             var PoblacionPropias = from r in db.DATOS_
                           where r.Nombre == Name && r.Nivel == 2
                           select r.Población_en_viviendas_propias;
@@ -733,7 +731,7 @@ namespace DalmeTix.Controllers
 
             ViewBag.Chart1Model = chart;
 
-            return View("index");
+            return View("Index");
         }
 
      /// <summary>
@@ -882,7 +880,7 @@ namespace DalmeTix.Controllers
 
             ViewBag.Chart1Model = chart;
 
-            return View("index");
+            return View("Index");
      }
 
    /// <summary>
@@ -957,7 +955,7 @@ namespace DalmeTix.Controllers
 
             ViewBag.Chart1Model = chart;
 
-            return View("index");
+            return View("Index");
    }
      /// <summary>
      /// Labour figures for people aged 10 and over: economically active, employed and unemployed.
@@ -1054,7 +1052,7 @@ namespace DalmeTix.Controllers
 
             ViewBag.Chart1Model = chart;
 
-            return View("index");
+            return View("Index");
      }
 
      /// <summary>
@@ -1200,7 +1198,7 @@ namespace DalmeTix.Controllers
 
             ViewBag.Chart1Model = chart;
 
-            return View("index");
+            return View("Index");
                    
      }
         /// <summary>

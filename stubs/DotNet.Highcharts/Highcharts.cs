@@ -60,15 +60,10 @@ namespace DotNet.Highcharts
             if (xAxis != null && xAxis.Categories != null)
                 opciones.Append("xAxis:{categories:[" + string.Join(",", xAxis.Categories.Select(Data.Valor)) + "]},");
             opciones.Append("series:[" + string.Join(",", series.Select(s =>
-                "{" + (s.Name == null ? "" : "name:" + Data.Valor(s.Name) + ",") + "data:" + (s.Data == null ? "[]" : s.Data.ToJavaScript()) + "}")) + "]}");
+                "{" + (s.Name == null ? "" : "name:" + Data.Valor(s.Name) + ",") + "data:" + s.Data.ToJavaScript() + "}")) + "]}");
             string id = HttpUtility.HtmlAttributeEncode(nombre);
             return "<div id=\"" + id + "\"></div>\n<script type=\"text/javascript\">$(function () { Highcharts.chart(" +
                 Data.Valor(nombre) + ", " + opciones + "); });</script>";
-        }
-
-        public override string ToString()
-        {
-            return ToHtmlString();
         }
     }
 }

@@ -106,7 +106,7 @@ INSERT INTO dbo."CENTROS_INFO" VALUES
     ('C001', 'Planta Azua', '03 - AZUA', '03-01', 'AZUA', 'Azua', 'Azua', 'Sección 1', 'Barrio 1', 'Calle 1', 18.4, -70.6, 1, 120, 80, 50, NULL, NULL),
     ('C002', 'Planta Pueblo Viejo', '03 - AZUA', '03-02', 'AZUA', 'Pueblo Viejo', 'Pueblo Viejo', 'Sección 2', 'Barrio 2', 'Calle 2', 18.41, -70.61, 2, 200, NULL, 30, NULL, NULL),
     ('C003', 'Planta Duarte', '15 - SANTO DOMINGO', '15-01', 'DISTRITO NACIONAL', 'Santo Domingo de Guzmán', 'Santo Domingo', 'Sección 3', 'Barrio 3', 'Calle 3', 18.42, -70.62, 1, 900, 700, 300, NULL, NULL),
-    ('C004', 'Planta Alcarrizos', '15 - SANTO DOMINGO', '15-04', 'DISTRITO NACIONAL', 'Santo Domingo de Guzmán', 'Santo Domingo', 'Sección 4', 'Barrio 4', 'Calle 4', 18.43, -70.63, NULL, NULL, NULL, NULL, NULL, NULL),
+    ('C004', 'Planta Alcarrizos', '15 - SANTO DOMINGO', '15-04', 'DISTRITO NACIONAL', NULL, 'Santo Domingo', 'Sección 4', 'Barrio 4', 'Calle 4', 18.43, -70.63, NULL, NULL, NULL, NULL, NULL, NULL),
     ('C005', 'Planta Santa Ana', '01 - BARAHONA', '01-01', 'BARAHONA', 'Barahona', 'Barahona', 'Sección 5', 'Barrio 5', 'Calle 5', 18.44, -70.64, 1, 310, 150, 0, NULL, NULL),
     ('C006', 'Planta Neiba', '18 - NEIBA', '18-01', 'BAORUCO', 'Neiba', 'Neiba', 'Sección 6', 'Barrio 6', 'Calle 6', 18.45, -70.65, 2, 260, 190, 60, NULL, NULL),
     ('C007', 'Planta Salinas', '01 - BARAHONA', '01-02', 'BARAHONA', 'Barahona', 'Las Salinas', 'Sección 7', 'Barrio 7', 'Calle 7', 18.46, -70.66, 1, 75, 40, 0, NULL, NULL),

@@ -53,6 +53,8 @@ namespace DalmeTix.Tests
             Assert.Contains("<td><b><font face=Arial size=2>Nombre del Centro</font></b></td>", tabla);
             Assert.Equal(1 + 8, tabla.Split(new[] { "<tr>" }, StringSplitOptions.None).Length - 1);
             Assert.Contains("<td><font face=Arial size=14px>Liceo Dajabón</font></td>", tabla);
+            // C004 has no municipio: its row still goes out, with that cell empty.
+            Assert.Contains("<td><font face=Arial size=14px>Escuela Básica Los Alcarrizos</font></td>", tabla);
             Assert.DoesNotContain("Escuela Sin Datos", tabla);
         }
 

@@ -320,7 +320,7 @@ namespace DalmeTix.Controllers
 
             // The list is built from plain strings, so each option's text is the province name
             // that comes back as Name.
-            ViewBag.Provincias = new SelectList(stateQuery.AsEnumerable(), "Provincia");
+            ViewBag.Provincias = new SelectList(stateQuery.AsEnumerable(), Name);
 
             // Records which chart produced the page, so the shared view can tell the pages apart.
             ViewBag.Tipo = "Poblacion";
@@ -596,7 +596,7 @@ namespace DalmeTix.Controllers
                                             where i.Nivel == 2
                                             select i.Nombre;
 
-            ViewBag.Provincias = new SelectList(stateQuery.AsEnumerable(), "Provincia");
+            ViewBag.Provincias = new SelectList(stateQuery.AsEnumerable(), Name);
 
             ViewBag.Tipo = "PoblacionUrbanaRural";
 
@@ -670,7 +670,7 @@ namespace DalmeTix.Controllers
                                             where i.Nivel == 2
                                             select i.Nombre;
 
-            ViewBag.Provincias = new SelectList(stateQuery.AsEnumerable(), "Provincia");
+            ViewBag.Provincias = new SelectList(stateQuery.AsEnumerable(), Name);
 
             ViewBag.Tipo = "PoblacionViviendas";
 
@@ -743,7 +743,7 @@ namespace DalmeTix.Controllers
                                             where i.Nivel == 2
                                             select i.Nombre;
 
-            ViewBag.Provincias = new SelectList(stateQuery.AsEnumerable(), "Provincia");
+            ViewBag.Provincias = new SelectList(stateQuery.AsEnumerable(), Name);
 
             ViewBag.Tipo = "PoblacionRecursosBasicos";
 
@@ -893,7 +893,7 @@ namespace DalmeTix.Controllers
                                             where i.Nivel == 2
                                             select i.Nombre;
 
-            ViewBag.Provincias = new SelectList(stateQuery.AsEnumerable(), "Provincia");
+            ViewBag.Provincias = new SelectList(stateQuery.AsEnumerable(), Name);
 
             ViewBag.Tipo = "Analfabetismo";
 
@@ -967,7 +967,7 @@ namespace DalmeTix.Controllers
                                             where i.Nivel == 2
                                             select i.Nombre;
 
-            ViewBag.Provincias = new SelectList(stateQuery.AsEnumerable(), "Provincia");
+            ViewBag.Provincias = new SelectList(stateQuery.AsEnumerable(), Name);
 
             ViewBag.Tipo = "Trabajo";
 
@@ -1064,7 +1064,7 @@ namespace DalmeTix.Controllers
                                             where i.Nivel == 2
                                             select i.Nombre;
 
-            ViewBag.Provincias = new SelectList(stateQuery.AsEnumerable(), "Provincia");
+            ViewBag.Provincias = new SelectList(stateQuery.AsEnumerable(), Name);
 
             ViewBag.Tipo = "ViviendaRecursosBasicos";
 

@@ -16,9 +16,9 @@ namespace DalmeTix.Controllers
 
         public ActionResult Index(string busqueda = "a")
         {
-            // Distinct is applied after the ordering, so the dropdown holds each regional office
-            // name once, whatever the number of schools under it.
-            var regionales = new SelectList(db.CENTROS_INFO.OrderByDescending(c => c.Regional).Select(c => c.Regional).Distinct().AsEnumerable(), "Regional");
+            // Distinct is applied before the ordering, which it would otherwise drop, so the dropdown
+            // holds each regional office name once, whatever the number of schools under it.
+            var regionales = new SelectList(db.CENTROS_INFO.Select(c => c.Regional).Distinct().OrderByDescending(r => r).AsEnumerable(), "Regional");
             ViewBag.Regionales = regionales;
             // The name must begin with the search text, while regional and district only need to
             // contain it. With no search text given, the default "a" lists every school whose name
@@ -57,14 +57,14 @@ namespace DalmeTix.Controllers
 
             sb.Append("</tr>");
 
-            var regionales = db.CENTROS_INFO.OrderByDescending(c => c.Regional).Select(c => c.Regional).Distinct();
+            var regionales = db.CENTROS_INFO.Select(c => c.Regional).Distinct().OrderByDescending(r => r);
 
             // The export has no filter and always includes every school that has a matching info
             // row, regardless of the posted value.
             var q = (from c in db.CENTROS
                      join i in db.CENTROS_INFO on c.cent_codigo equals i.Codigo
                     
-                     select new { c.cent_nombre, i.Municipio, c.cent_multigrado, i.DistritoMunicipal, i.Regional, i.MatriculaMatutina, i.MatriculaNocturna, i.MatriculaVespertina });
+                     select new { c.cent_nombre, i.Municipio, c.cent_multigrado, i.Distrito, i.Regional, i.MatriculaMatutina, i.MatriculaNocturna, i.MatriculaVespertina });
 
             // Rows are read from the database while the table is built, so the context stays in
             // use until the loop ends.
@@ -73,13 +73,13 @@ namespace DalmeTix.Controllers
 
                 sb.Append("<tr>");
                 sb.Append("<td><font face=Arial size=14px>" + i.cent_multigrado.ToString() + "</font></td>");
-                sb.Append("<td><font face=Arial size=14px>" + i.cent_nombre.ToString() + "</font></td>");
-                sb.Append("<td><font face=Arial size=14px>" + i.Regional.ToString() + "</font></td>");
-                sb.Append("<td><font face=Arial size=14px>" + i.DistritoMunicipal.ToString() + "</font></td>");
+                sb.Append("<td><font face=Arial size=14px>" + i.cent_nombre + "</font></td>");
+                sb.Append("<td><font face=Arial size=14px>" + i.Regional + "</font></td>");
+                sb.Append("<td><font face=Arial size=14px>" + i.Distrito + "</font></td>");
                 sb.Append("<td><font face=Arial size=14px>" + i.MatriculaMatutina.ToString() + "</font></td>");
                 sb.Append("<td><font face=Arial size=14px>" + i.MatriculaVespertina.ToString() + "</font></td>");
                 sb.Append("<td><font face=Arial size=14px>" + i.MatriculaNocturna.ToString() + "</font></td>");
-                sb.Append("<td><font face=Arial size=14px>" + i.Municipio.ToString() + "</font></td>");
+                sb.Append("<td><font face=Arial size=14px>" + i.Municipio + "</font></td>");
                
                 sb.Append("</tr>");
             }

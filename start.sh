@@ -6,14 +6,14 @@ set -euo pipefail
 cd "$(dirname "$0")"
 PORT=${PORT:-8080}
 FASTCGI_PORT=${FASTCGI_PORT:-9080}
-SITIO=$PWD/001_DalmeTix
+SITIO=$PWD/DalmeTix
 if ! command -v mono >/dev/null || ! command -v fastcgi-mono-server4 >/dev/null || ! command -v nginx >/dev/null; then
     apt-get update -q
     DEBIAN_FRONTEND=noninteractive apt-get install -y -q mono-complete mono-fastcgi-server4 nginx-light
 fi
 bash stubs/database/setup.sh
-(cd 001_DalmeTix && npm install --no-audit --no-fund)
-dotnet build 001_DalmeTix/DalmeTix.csproj
+(cd DalmeTix && npm install --no-audit --no-fund)
+dotnet build DalmeTix/DalmeTix.csproj
 
 RUN=$(mktemp -d)
 cat > "$RUN/nginx.conf" <<CONF

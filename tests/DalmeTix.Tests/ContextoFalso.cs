@@ -15,7 +15,7 @@ namespace DalmeTix.Tests
     class ContextoFalso : HttpContextBase
     {
         public static readonly string RaizSitio = Path.GetFullPath(Path.Combine(
-            AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "001_DalmeTix"));
+            AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "DalmeTix"));
 
         readonly PeticionFalsa peticion;
         readonly RespuestaFalsa respuesta = new RespuestaFalsa();

@@ -18,8 +18,7 @@ namespace DalmeTix.Controllers
         {
             // Distinct is applied before the ordering, which it would otherwise drop, so the dropdown
             // holds each regional office name once, whatever the number of schools under it.
-            var regionales = new SelectList(db.CENTROS_INFO.Select(c => c.Regional).Distinct().OrderByDescending(r => r).AsEnumerable(), "Regional");
-            ViewBag.Regionales = regionales;
+            ViewBag.Regionales = new SelectList(db.CENTROS_INFO.Select(c => c.Regional).Distinct().OrderByDescending(r => r).AsEnumerable(), "Regional");
             // The name must begin with the search text, while regional and district only need to
             // contain it. With no search text given, the default "a" lists every school whose name
             // starts with "a".
@@ -57,8 +56,6 @@ namespace DalmeTix.Controllers
 
             sb.Append("</tr>");
 
-            var regionales = db.CENTROS_INFO.Select(c => c.Regional).Distinct().OrderByDescending(r => r);
-
             // The export has no filter and always includes every school that has a matching info
             // row, regardless of the posted value.
             var q = (from c in db.CENTROS
@@ -90,8 +87,7 @@ namespace DalmeTix.Controllers
             this.HttpContext.Response.AddHeader("content-disposition", "attachment; filename=Centros_" + DateTime.Now.Year + ".xls");
             Response.ContentType = "application/vnd.ms-excel";
             byte[] dataStream = Encoding.UTF8.GetBytes(sb.ToString());
-            FileResult data = File(dataStream, "application/vnd.ms-excel");
-            return data;
+            return File(dataStream, "application/vnd.ms-excel");
         }
 
         /// <summary>
